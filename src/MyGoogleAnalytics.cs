@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class MyGoogleAnalytics : MonoBehaviour
+{
+	void Start()
+	{
+
+    }
+
+	void Update()
+	{
+	
+	}
+
+}

@@ -1,0 +1,132 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class pecock_dance : MonoBehaviour {
+    Animator animator;
+    float time;
+    bool flag;
+    bool flying;
+    public AudioClip sound1;
+    AudioSource source;
+    public GameObject SnowManParticles;
+    public GameObject PointingHands;
+
+    // Use this for initialization
+    void Start()
+    {
+            animator = GetComponent<Animator>();
+        
+        source = GetComponent<AudioSource>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    void FixedUpdate()
+    {
+
+        Vector2 oldvelocity = GetComponent<Rigidbody2D>().velocity;
+        Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+
+
+        if (Input.touchCount > 0)
+
+        {
+
+            if (Input.GetTouch(0).phase == TouchPhase.Began)
+
+            {
+
+                RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero);
+                if (hit.collider != null && hit.collider.tag.Equals("pecock"))
+                {
+                    PointingHands.SetActive(false);
+                    Debug.Log("game object");
+                    flag = true;
+                }
+
+                if (hit.collider != null && hit.collider.tag.Equals("SnowMan"))
+                {
+                    PointingHands.SetActive(false);
+                    SnowManParticles.SetActive(true);
+                    SnowManParticles.GetComponent<Renderer>().sortingLayerName = "MovingCharacters";
+                    StartCoroutine(DisableSnowManParticles());
+
+                }
+            }
+
+        }
+
+            RaycastHit2D hit2D = Physics2D.Raycast(point, Vector2.zero);
+            if (hit2D.collider != null && !flying)
+            {
+               
+            }
+
+        if (Time.time > 121.8)
+        {
+            if (time < 6)
+            {
+               
+           
+
+            }
+
+            else if (time > 6)
+            {
+               
+            }
+            if (time > 6.5)
+            {
+               
+            }
+           
+
+        }
+
+        else
+        {
+            if (flag)
+            {
+                time = time + Time.deltaTime;
+
+                flying = true;
+                if (time < 6)
+                {
+                    flag = true;
+                    animator.SetBool("pecock_dance", true);
+                    source.PlayOneShot(sound1, 1f);
+                    
+                }
+
+                else if (time > 6)
+                {
+                    animator.SetBool("pecock_dance", false);
+                }
+                if (time > 6.5)
+                {
+                    flag = false;
+                    time = 0;
+                    flying = false;
+
+                }
+                GetComponent<Rigidbody2D>().velocity = oldvelocity;
+            }
+        }
+
+
+
+    }
+    
+    IEnumerator DisableSnowManParticles()
+    {
+        yield return new WaitForSeconds(3);
+        SnowManParticles.SetActive(false);
+      
+    }
+
+
+}
