@@ -2948,9 +2948,9 @@ public class AssetLoader : MonoBehaviour {
 		
 	}
 	
-	private GameObject myobj1;
-	private GameObject myobj2;
-	private GameObject myobj3;
+	public GameObject myobj1;
+	public GameObject myobj2;
+	public GameObject myobj3;
 	public void Imagegame()
 	{
 		myobj1.SetActive(false);

@@ -56,9 +56,9 @@ public class AssetLoaderEnglish : MonoBehaviour {
 	
 	
 	public string AssetName;
-	private GameObject myobj1;
-	private GameObject myobj2;
-	private GameObject myobj3;
+	public GameObject myobj1;
+	public GameObject myobj2;
+	public GameObject myobj3;
 	public GameObject mainpanel;
 	private Button Imagebutton;
 	private Button Textbutton;

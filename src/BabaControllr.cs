@@ -208,6 +208,7 @@ public class BabaControllr : MonoBehaviour
 
     public void OnPauseClicked()
     {
+        pause_ad_counter++;
         if (pause_ad_counter % 2 == 0 && pause_ad_counter != 0)
         {
             admob_To_call.instance.showInterstitial();

@@ -424,6 +424,7 @@ public class JacknJillController : MonoBehaviour {
 
     public void OnPauseClicked()
     {
+        pause_ad_counter++;
         if (pause_ad_counter % 2 == 0 && pause_ad_counter != 0)
         {
             admob_To_call.instance.showInterstitial();

@@ -309,6 +309,7 @@ public class McdonaldsController : MonoBehaviour
 
     public void OnPauseClicked()
     {
+        pause_ad_counter++;
         if (pause_ad_counter % 2 == 0 && pause_ad_counter != 0)
         {
 

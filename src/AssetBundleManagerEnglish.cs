@@ -1,0 +1,3 @@
+// The English menu's name for the same bundle manager.
+public class AssetBundleManagerEnglish : AssetBundleManager {
+}
