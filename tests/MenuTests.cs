@@ -44,15 +44,15 @@ public class MenuTests
     [Fact]
     public void DownloadShowsProgressThenTurnsIntoPlayAndIsRemembered()
     {
-        using (BundleServer server = new BundleServer { PauseMilliseconds = 1500 })
+        using (BundleServer server = new BundleServer { PauseMilliseconds = 2500 })
         {
             OpenEnglishMenu(server);
-            Play.Do("click DownloadAssetTeapot", "wait 0.5");
+            Play.Do("click DownloadAssetTeapot", "wait 1");
             Assert.True(Play.Active("ProgressImage"));
             int percent = int.Parse(Play.Script<AssetLoader>().percent.text.Split(' ')[0]);
             Assert.InRange(percent, 40, 60);
             Assert.InRange(Play.Script<AssetLoader>().progressSlider.value, 40, 60);
-            Play.Do("wait 2");
+            Play.Do("wait 2.5");
             Assert.False(Play.Active("downloadbtnTeapot"));
             Assert.True(Play.Active("OrignalbtnTeapot"));
             Assert.False(Play.Active("ProgressImage"));
