@@ -81,10 +81,6 @@ public static class Game
         {
             SceneObject(script.Name).AddComponent(script);
         }
-        foreach (MonoBehaviour script in Scripts())
-        {
-            Wire(script);
-        }
         if (scene == "Menu")
         {
             SceneObject("HUDCamera").AddComponent<AudioScript>().GetComponent<AudioSource>().Play();
@@ -94,7 +90,11 @@ public static class Game
             SceneObject("RedTheif").AddComponent<TheifController>().enabled = false;
             SceneObject("TyresObj").AddComponent<TrainController>();
             SceneObject("Bulbul2").AddComponent<BulbulController>().enabled = false;
-            Wire(SceneObject("Machine").AddComponent<CharaCreater>());
+            SceneObject("Machine").AddComponent<CharaCreater>();
+        }
+        foreach (MonoBehaviour script in Scripts())
+        {
+            Wire(script);
         }
         if (scene == "JacknJill")
         {
