@@ -83,7 +83,7 @@ public static class Game
         }
         if (scene == "Menu")
         {
-            SceneObject("HUDCamera").AddComponent<AudioScript>().GetComponent<AudioSource>().Play();
+            SceneObject("HUDCamera").AddComponent<AudioScript>();
         }
         if (scene == "Nani")
         {
@@ -95,6 +95,19 @@ public static class Game
         foreach (MonoBehaviour script in Scripts())
         {
             Wire(script);
+        }
+        // Play On Awake, as the game's music and songs are set.
+        foreach (string source in new[] { "HUDCamera", "PoemAudio", "BackgroundSound" }.Where(objects.ContainsKey))
+        {
+            objects[source].GetComponent<AudioSource>().Play();
+        }
+        // The menu's canvas, the AssetLoader's object, holds all the menu but its camera.
+        if (scene == "Menu")
+        {
+            foreach (GameObject go in objects.Values.Where(g => g.name != "Main Camera" && g.name != "AssetLoader"))
+            {
+                go.transform.parent = objects["AssetLoader"].transform;
+            }
         }
         if (scene == "JacknJill")
         {
@@ -252,6 +265,10 @@ public static class Game
     static KeyValuePair<object, MemberInfo> Member(string path)
     {
         int dot = path.IndexOf('.');
+        if (dot < 0)
+        {
+            throw new ArgumentException("nothing in the scene has " + path);
+        }
         string target = path.Substring(0, dot), name = path.Substring(dot + 1);
         List<object> candidates = Scripts().Where(s => s.GetType().Name == target).Cast<object>().ToList();
         GameObject go = Find(target);

@@ -146,12 +146,11 @@ public class MenuTests
     {
         Play.Open("Menu");
         Play.Do("set Application.internetReachability NotReachable", "click DownloadAssetTeapot");
-        GameObject errorPanel = Play.Obj("ProcessError");
-        Assert.True(errorPanel.activeSelf);
+        GameObject camera = Play.Obj("Main Camera");
+        Assert.True(Play.Active("ProcessError"));
         Play.Do("click OkErrorPanel", "wait 0.04");
         Assert.Equal("Menu", Application.loadedLevelName);
-        Assert.False(errorPanel.activeSelf);
-        Assert.NotSame(errorPanel, Play.Obj("ProcessError"));
+        Assert.NotSame(camera, Play.Obj("Main Camera"));
         Assert.False(Play.Active("ProcessError"));
     }
 
@@ -193,12 +192,18 @@ public class MenuTests
             OpenEnglishMenu(server);
             Play.Do("click showTea", "wait 1");
             AssetLoader menu = Play.Script<AssetLoader>();
-            Assert.False(menu.panelEnglish.activeSelf);
+            Assert.False(Play.Active("panelEnglish"));
             Play.Do("click OnBabaClicked", "wait 0.04", "click OnHomeClicked", "wait 0.04");
             Assert.Equal("Menu", Application.loadedLevelName);
             Assert.Same(menu, Play.Script<AssetLoader>());
-            Assert.True(menu.panelEnglish.activeSelf);
+            Assert.True(Play.Active("panelEnglish"));
+            Assert.Single(Host.objects, g => g.name == "panelEnglish");
+            Assert.False(Play.Active("downloadbtnTeapot"));
+            Assert.True(Play.Active("OrignalbtnTeapot"));
             Assert.False(StaticVariables.isBackPressed);
+            Play.Do("set AssetLoader.url8clap_us " + server.Url + "clap", "click DownloadAssetClap", "wait 1");
+            Assert.False(Play.Active("downloadbtnClap"));
+            Assert.True(Play.Active("OrignalbtnClap"));
         }
     }
 

@@ -6,6 +6,7 @@ public class OtherTests
     public void SoundManagerPlaysOneInstrumentAtATime()
     {
         Play.Open("SoundManagerEnglish");
+        Assert.True(Play.Playing("BackgroundSound"));
         Play.Do("click PlayPianoSound", "click OnDhool");
         Assert.Same(Play.Script<SoundManagerEnglish>(), SoundManagerEnglish.Instance);
         Assert.True(Play.Playing("DhoolSource"));
@@ -13,10 +14,10 @@ public class OtherTests
         Play.Do("click OnBagalSound");
         Assert.True(Play.Playing("BagalSource"));
         Assert.False(Play.Playing("DhoolSource"));
-        Play.Do("click OnBackgroundMusicPlay");
-        Assert.True(Play.Playing("BackgroundSound"));
         Play.Do("click OnBackgroundPause");
         Assert.False(Play.Playing("BackgroundSound"));
+        Play.Do("click OnBackgroundMusicPlay");
+        Assert.True(Play.Playing("BackgroundSound"));
     }
 
     [Fact]

@@ -8,6 +8,7 @@ public class PoemTests
     static void PlaysThrough(string scene, float seconds, string controller, string replay, string next, string nextScene)
     {
         Play.Open(scene);
+        Assert.True(Play.Playing("PoemAudio"));
         Play.Do("key Escape");
         Assert.True(Play.Active("PausePanel"));
         Assert.Equal(0, Time.timeScale);

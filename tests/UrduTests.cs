@@ -12,6 +12,7 @@ public class UrduTests
         Assert.True(Play.Obj("RedTheif").transform.position.x > 5);
         Assert.True(Play.Obj("TyresObj").transform.rotation.eulerAngles.z > 0);
         Assert.Equal("MovingCharacters", Play.Obj("CharaObj").GetComponent<Renderer>().sortingLayerName);
+        Assert.True(Play.Playing("PoemAudio"));
         Play.Do("click NaniUiController.OnPauseClicked");
         Assert.True(Play.Active("PausePanel"));
         Assert.False(Play.Playing("PoemAudio"));

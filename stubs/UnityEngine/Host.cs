@@ -162,6 +162,10 @@ namespace UnityEngine
             if (obj is GameObject)
             {
                 live.Remove((GameObject)obj);
+                foreach (GameObject child in live.Where(g => g.transform.parent == ((GameObject)obj).transform).ToList())
+                {
+                    DestroyNow(child);
+                }
             }
             else if (obj is Component)
             {
@@ -171,10 +175,16 @@ namespace UnityEngine
 
         internal static void DestroyScene()
         {
-            foreach (GameObject g in live.Where(g => !g.kept).ToList())
+            foreach (GameObject g in live.Where(g => !Kept(g)).ToList())
             {
                 DestroyNow(g);
             }
+        }
+
+        // DontDestroyOnLoad keeps a root with all its children.
+        static bool Kept(GameObject g)
+        {
+            return g.kept || (g.transform.parent != null && Kept(g.transform.parent.gameObject));
         }
 
         static void LoadPendingLevel()

@@ -162,6 +162,8 @@ namespace UnityEngine
 
     public class Transform : Component
     {
+        // The parent in the hierarchy: a kept root keeps its children, and a destroyed object takes them with it.
+        public Transform parent { get; set; }
         public Vector3 position { get; set; }
         public Quaternion rotation { get; set; } = Quaternion.identity;
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
