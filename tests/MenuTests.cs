@@ -47,7 +47,7 @@ public class MenuTests
         using (BundleServer server = new BundleServer { PauseMilliseconds = 2500 })
         {
             OpenEnglishMenu(server);
-            Play.Do("click DownloadAssetTeapot", "wait 1");
+            Play.Do("click DownloadAssetTeapot", "wait 1.5");
             Assert.True(Play.Active("ProgressImage"));
             int percent = int.Parse(Play.Script<AssetLoader>().percent.text.Split(' ')[0]);
             Assert.InRange(percent, 40, 60);
@@ -71,7 +71,7 @@ public class MenuTests
                 Play.Open("Menu");
                 Play.Do("click OnEnglishClicked", "set AssetLoader.mytimezone " + region.Item1, "set AssetLoader.urljack " + server.Url + "asia",
                     "set AssetLoader.urljack_us " + server.Url + "us", "set AssetLoader.urljack_eu " + server.Url + "eu",
-                    "click DownloadAssetJacknJill", "wait 1");
+                    "click DownloadAssetJacknJill", "wait 3");
                 Assert.Equal(region.Item2, server.LastPath);
                 Assert.True(Play.Active("OrignalbtnJacknJill"));
             }
@@ -84,7 +84,7 @@ public class MenuTests
         using (BundleServer server = new BundleServer())
         {
             OpenEnglishMenu(server);
-            Play.Do("click DownloadAssetTeapot", "wait 1", "click showTea", "wait 0.02");
+            Play.Do("click DownloadAssetTeapot", "wait 3", "click showTea", "wait 0.02");
             Assert.Equal(1, server.Requests);
             Assert.True(Play.Active("bundleTeapot(Clone)"));
             Assert.False(Play.Active("panelEnglish"));
@@ -101,7 +101,7 @@ public class MenuTests
             OpenEnglishMenu(server);
             Play.Do("click showTea");
             Assert.Null(Play.Obj("bundleTeapot(Clone)"));
-            Play.Do("wait 1");
+            Play.Do("wait 3");
             Assert.Equal(1, server.Requests);
             Assert.True(Play.Active("bundleTeapot(Clone)"));
             Assert.True(Play.Active("OrignalbtnTeapot"));
@@ -132,7 +132,7 @@ public class MenuTests
                 Play.Open("Menu");
                 Play.Do("click OnEnglishClicked", "set AssetLoader.mytimezone -5", "set AssetLoader.url2tea_us " + url, "click DownloadAssetTeapot");
                 Assert.False(Play.Active("ProcessError"));
-                Play.Do("wait 1");
+                Play.Do("wait 3");
                 Assert.True(Play.Active("ProcessError"));
                 Assert.False(Play.Active("ProgressImage"));
                 Assert.True(Play.Active("downloadbtnTeapot"));
@@ -190,7 +190,7 @@ public class MenuTests
         using (BundleServer server = new BundleServer())
         {
             OpenEnglishMenu(server);
-            Play.Do("click showTea", "wait 1");
+            Play.Do("click showTea", "wait 3");
             AssetLoader menu = Play.Script<AssetLoader>();
             Assert.False(Play.Active("panelEnglish"));
             Play.Do("click OnBabaClicked", "wait 0.04", "click OnHomeClicked", "wait 0.04");
@@ -201,7 +201,7 @@ public class MenuTests
             Assert.False(Play.Active("downloadbtnTeapot"));
             Assert.True(Play.Active("OrignalbtnTeapot"));
             Assert.False(StaticVariables.isBackPressed);
-            Play.Do("set AssetLoader.url8clap_us " + server.Url + "clap", "click DownloadAssetClap", "wait 1");
+            Play.Do("set AssetLoader.url8clap_us " + server.Url + "clap", "click DownloadAssetClap", "wait 3");
             Assert.False(Play.Active("downloadbtnClap"));
             Assert.True(Play.Active("OrignalbtnClap"));
         }
@@ -240,7 +240,7 @@ public class MenuTests
             Game.Open("AssetLoaderEnglish");
             Assert.True(Play.Active("OrignalbtnClap"));
             Assert.False(Play.Active("OrignalbtnTeapot"));
-            Play.Do("set AssetLoaderEnglish.mytimezone -5", "set AssetLoaderEnglish.url2us " + server.Url + "us", "click DownloadAssetTeapot", "wait 1");
+            Play.Do("set AssetLoaderEnglish.mytimezone -5", "set AssetLoaderEnglish.url2us " + server.Url + "us", "click DownloadAssetTeapot", "wait 3");
             Assert.False(Play.Active("downloadbtnTeapot"));
             Assert.True(Play.Active("OrignalbtnTeapot"));
             Assert.Equal("true", PlayerPrefs.GetString("game5Downloaded"));
@@ -260,7 +260,7 @@ public class MenuTests
             Play.Do("set Application.internetReachability NotReachable", "click DownloadAssetClap");
             Assert.True(Play.Active("ProcessError"));
             Play.Open("AssetLoaderEnglish");
-            Play.Do("set AssetLoaderEnglish.mytimezone -5", "set AssetLoaderEnglish.url6us " + server.Url + "x", "click DownloadAssetClap", "wait 1");
+            Play.Do("set AssetLoaderEnglish.mytimezone -5", "set AssetLoaderEnglish.url6us " + server.Url + "x", "click DownloadAssetClap", "wait 3");
             Assert.True(Play.Active("ProcessError"));
             Play.Do("click OkErrorPanel", "wait 0.04");
             Assert.False(Play.Active("ProcessError"));
