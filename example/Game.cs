@@ -101,12 +101,13 @@ public static class Game
         {
             objects[source].GetComponent<AudioSource>().Play();
         }
-        // The menu's canvas, the AssetLoader's object, holds all the menu but its camera.
-        if (scene == "Menu")
+        // The menu's canvas, the loader's object, holds all the menu but its camera.
+        if (scene == "Menu" || scene == "AssetLoaderEnglish")
         {
-            foreach (GameObject go in objects.Values.Where(g => g.name != "Main Camera" && g.name != "AssetLoader"))
+            string loader = scene == "Menu" ? "AssetLoader" : scene;
+            foreach (GameObject go in objects.Values.Where(g => g.name != "Main Camera" && g.name != loader))
             {
-                go.transform.parent = objects["AssetLoader"].transform;
+                go.transform.parent = objects[loader].transform;
             }
         }
         if (scene == "JacknJill")

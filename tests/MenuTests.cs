@@ -264,6 +264,8 @@ public class MenuTests
             Assert.True(Play.Active("ProcessError"));
             Play.Do("click OkErrorPanel", "wait 0.04");
             Assert.False(Play.Active("ProcessError"));
+            Play.Do("click DownloadAssetClap", "wait 3");
+            Assert.True(Play.Active("ProcessError"));
         }
     }
 
