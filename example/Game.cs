@@ -207,7 +207,7 @@ public static class Game
                 Click(rest);
                 return null;
             case "key":
-                Host.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest));
+                Host.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), args[0]), args.Length > 1 ? Number(args[1]) : Host.frameTime);
                 return null;
             case "touch":
                 Host.Touch(new Vector2(Number(args[0]), Number(args[1])));

@@ -46,7 +46,8 @@ public class AssetLoader : MonoBehaviour {
 			StaticVariables.forError = false;
 
 		StaticVariables.forErrorOcured = false;
-		Instance = this;
+		if (!Instance)
+			Instance = this;
 		DontDestroyOnLoad(this);
 		if(FindObjectsOfType(GetType()).Length > 1)
 		{

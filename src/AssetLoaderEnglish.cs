@@ -129,7 +129,8 @@ public class AssetLoaderEnglish : MonoBehaviour {
 		StaticVariables.forError = false;
 		StaticVariables.forErrorOcured = false;
 		oldurl = url;
-		Instance = this;
+		if (!Instance)
+			Instance = this;
 		DontDestroyOnLoad(this);
 		if (   FindObjectsOfType(GetType()).Length > 1)
 		{

@@ -30,7 +30,7 @@ public class BabaControllr : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKey(KeyCode.Escape)&&( !(GameOvrPanel.activeSelf)))
+        if (Input.GetKeyDown(KeyCode.Escape)&&( !(GameOvrPanel.activeSelf)))
         {
             OnPauseClicked();
         }
@@ -130,7 +130,7 @@ public class BabaControllr : MonoBehaviour
         if (CurrentTime > 33 && CurrentTime < 36)
         {
             t2 = t2 + Time.deltaTime;
-            Camera.main.orthographicSize = Mathf.SmoothStep(3, 7, (Mathf.SmoothStep(0.8f, 12, Speed / t2)));
+            Camera.main.orthographicSize = Mathf.SmoothStep(3, 7, (Mathf.SmoothStep(0.8f, 12, t2 / Speed)));
         }
 
         if(CurrentTime>45.2 && CurrentTime < 47.5)

@@ -25,7 +25,7 @@ public class ClapController : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (!GameOvrPanel.activeSelf)
                 OnPauseClicked();            

@@ -50,7 +50,7 @@ public class JacknJillController : MonoBehaviour {
     void Update() {
         
 
-        if (Input.GetKey(KeyCode.Escape) && GameOvrPanel.activeSelf == false)
+        if (Input.GetKeyDown(KeyCode.Escape) && GameOvrPanel.activeSelf == false)
         {
             OnPauseClicked();
         }
@@ -64,8 +64,10 @@ public class JacknJillController : MonoBehaviour {
         Baloon.transform.rotation = Quaternion.Euler(0, 0, Mathf.Cos(Time.realtimeSinceStartup * 1) * 5);
 
         Stream.transform.localScale += new Vector3(1.3f, 1.3f, 1.3f) * Time.deltaTime / 3.5f;
-        FireWork1.transform.localScale += new Vector3(1, 1, 1) * Time.deltaTime * 2;
-        FireWork2.transform.localScale += new Vector3(0.5f, 0.5f, 0.5f) * Time.deltaTime * 2;
+        if (FireWork1.activeSelf)
+            FireWork1.transform.localScale += new Vector3(1, 1, 1) * Time.deltaTime * 2;
+        if (FireWork2.activeSelf)
+            FireWork2.transform.localScale += new Vector3(0.5f, 0.5f, 0.5f) * Time.deltaTime * 2;
 
         if (FireWork2.transform.localScale.x >= 0.5f)
         {

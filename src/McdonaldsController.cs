@@ -59,7 +59,7 @@ public class McdonaldsController : MonoBehaviour
     void Update()
     {
 
-        if (Input.GetKey(KeyCode.Escape) && !GameOvrPanel.activeSelf)
+        if (Input.GetKeyDown(KeyCode.Escape) && !GameOvrPanel.activeSelf)
         {
             OnPauseClicked();
         }
@@ -173,7 +173,7 @@ public class McdonaldsController : MonoBehaviour
         if (CurrentTime > 53f && CurrentTime < 57f)
         {
             t2 += Time.deltaTime;
-            Camera.main.orthographicSize = Mathf.SmoothStep(7f, 3f, Mathf.SmoothStep(0.8f, 12f, Speed / t2));
+            Camera.main.orthographicSize = Mathf.SmoothStep(7f, 3f, Mathf.SmoothStep(0.8f, 12f, t2 / Speed));
         }
 
         if (CurrentTime > 53f && CurrentTime < 56f)

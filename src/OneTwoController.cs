@@ -66,7 +66,7 @@ public class OneTwoController : MonoBehaviour {
 
         /* for Back Button */
 
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (GameOvrPanel.activeSelf != true)
             {

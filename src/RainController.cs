@@ -35,7 +35,7 @@ public class RainController : MonoBehaviour {
 
         /* for Back Button */
 
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (GameOvrPanel.activeSelf != true)
             {

@@ -28,7 +28,7 @@ public class RowController : MonoBehaviour
     // Update is called once per frame
 	void Update ()
     {
-        if(Input.GetKey(KeyCode.Escape) && GameOvrPanel.activeSelf ==false )
+        if(Input.GetKeyDown(KeyCode.Escape) && GameOvrPanel.activeSelf ==false )
         {
             OnPauseClicked();
         }

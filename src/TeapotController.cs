@@ -30,7 +30,7 @@ public class TeapotController : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        if(Input.GetKey(KeyCode.Escape) && GameOvrPanel.activeSelf==false)
+        if(Input.GetKeyDown(KeyCode.Escape) && GameOvrPanel.activeSelf==false)
         {
             OnPauseClicked();
         }

@@ -21,7 +21,7 @@ public class TedyBrController : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if(Input.GetKey(KeyCode.Escape) && GameOvrPanel.activeSelf==false)
+        if(Input.GetKeyDown(KeyCode.Escape) && GameOvrPanel.activeSelf==false)
         {
             OnPauseClicked();
         }

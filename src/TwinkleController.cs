@@ -20,7 +20,7 @@ public class TwinkleController : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if(Input.GetKey(KeyCode.Escape) && GameOvrPanel.activeSelf == false)
+        if(Input.GetKeyDown(KeyCode.Escape) && GameOvrPanel.activeSelf == false)
         {
             OnPauseClicked();
         }

@@ -17,13 +17,6 @@ public class monkey : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-      
-    }
-    void FixedUpdate()
-    {
-
-        Vector2 oldvelocity = GetComponent<Rigidbody2D>().velocity;
-
         if (Input.touchCount > 0)
         {
             if (Input.GetTouch(0).phase == TouchPhase.Began)
@@ -38,6 +31,11 @@ public class monkey : MonoBehaviour {
                 }
             }
         }
+    }
+    void FixedUpdate()
+    {
+
+        Vector2 oldvelocity = GetComponent<Rigidbody2D>().velocity;
 
         Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         RaycastHit2D hit2D = Physics2D.Raycast(point, Vector2.zero);
@@ -51,7 +49,6 @@ public class monkey : MonoBehaviour {
            
            
         }
-        else
         {
             if (flag)
             {

@@ -23,15 +23,6 @@ public class pecock_dance : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-
-    }
-    void FixedUpdate()
-    {
-
-        Vector2 oldvelocity = GetComponent<Rigidbody2D>().velocity;
-        Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-
-
         if (Input.touchCount > 0)
 
         {
@@ -59,6 +50,13 @@ public class pecock_dance : MonoBehaviour {
             }
 
         }
+    }
+    void FixedUpdate()
+    {
+
+        Vector2 oldvelocity = GetComponent<Rigidbody2D>().velocity;
+        Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+
 
             RaycastHit2D hit2D = Physics2D.Raycast(point, Vector2.zero);
             if (hit2D.collider != null && !flying)
@@ -92,13 +90,13 @@ public class pecock_dance : MonoBehaviour {
             if (flag)
             {
                 time = time + Time.deltaTime;
-
+                if (!flying)
+                    source.PlayOneShot(sound1, 1f);
                 flying = true;
                 if (time < 6)
                 {
                     flag = true;
                     animator.SetBool("pecock_dance", true);
-                    source.PlayOneShot(sound1, 1f);
                     
                 }
 

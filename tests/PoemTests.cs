@@ -4,13 +4,14 @@ using Xunit;
 
 public class PoemTests
 {
-    // Pause by the back key, resume, play to the game-over panel, replay, then next.
+    // Pause by holding the back key, resume, play to the game-over panel, replay, then next.
     static void PlaysThrough(string scene, float seconds, string controller, string replay, string next, string nextScene)
     {
         Play.Open(scene);
         Assert.True(Play.Playing("PoemAudio"));
-        Play.Do("key Escape");
+        Play.Do("key Escape 0.1");
         Assert.True(Play.Active("PausePanel"));
+        Assert.Equal(0, Play.Logged("ad: interstitial shown"));
         Assert.Equal(0, Time.timeScale);
         Assert.False(Play.Playing("PoemAudio"));
         Play.Do("click " + controller + ".OnResumeClicked", "wait 1");

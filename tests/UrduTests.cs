@@ -97,7 +97,8 @@ public class UrduTests
     {
         Play.Open("monkey");
         Animator animator = Play.Obj("monkey").GetComponent<Animator>();
-        Play.Do("touch -3 -2", "wait 0.5");
+        // Frames come faster than physics steps.
+        Play.Do("set Time.fixedDeltaTime 0.1", "touch -3 -2", "wait 0.5");
         Assert.False(animator.GetBool("jump"));
         Assert.True(Play.Active("PointingHands"));
         Play.Do("touch 3 2", "wait 0.5");
@@ -111,12 +112,13 @@ public class UrduTests
     public void PeacockDancesWithItsSoundAndSnowmanSparkles()
     {
         Play.Open("pecock_dance");
-        Play.Do("touch -3 2", "wait 0.5");
+        Play.Do("set Time.fixedDeltaTime 0.1", "touch -3 2", "wait 0.5");
         Assert.True(Play.Obj("pecock_dance").GetComponent<Animator>().GetBool("pecock_dance"));
         Assert.True(Play.Playing("pecock_dance"));
         Assert.False(Play.Active("PointingHands"));
         Play.Do("wait 6.5");
         Assert.False(Play.Obj("pecock_dance").GetComponent<Animator>().GetBool("pecock_dance"));
+        Assert.Equal(1, Play.Logged("audio: one shot on pecock_dance"));
         Play.Do("touch 3 -2");
         Assert.True(Play.Active("SnowManParticles"));
         Assert.Equal("MovingCharacters", Play.Obj("SnowManParticles").GetComponent<Renderer>().sortingLayerName);

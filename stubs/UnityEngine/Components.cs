@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: the components the scripts use (animation, audio, sprites, physics, camera) and
-// PlayerPrefs. Nothing is drawn or heard; each keeps the state it is given.
+// PlayerPrefs. Nothing is drawn or heard; each keeps the state it is given, and a one-shot sound is logged.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,7 +34,12 @@ namespace UnityEngine
 
         public void Stop() { isPlaying = false; }
 
-        public void PlayOneShot(AudioClip clip, float volumeScale) { isPlaying = true; }
+        // Logs each one-shot, as each one is heard over the others.
+        public void PlayOneShot(AudioClip clip, float volumeScale)
+        {
+            isPlaying = true;
+            Debug.Log("audio: one shot on " + name);
+        }
     }
 
     public static class AudioListener

@@ -22,6 +22,8 @@ namespace UnityEngine
         internal static List<Coroutine> coroutines = new List<Coroutine>();
         internal static List<Object> destroyQueue = new List<Object>();
         internal static int levelToLoad = -1;
+        // Game time not yet run as physics steps.
+        static double fixedClock;
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
         // Every object in the scene, active or not.
@@ -40,11 +42,14 @@ namespace UnityEngine
             destroyQueue.Clear();
             levelToLoad = -1;
             frameCount = 0;
+            fixedClock = 0;
+            Time.fixedDeltaTime = frameTime;
             Time.time = Time.realtimeSinceStartup = 0;
             Time.timeScale = 1;
             AudioListener.volume = 1;
             Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
             Input.Clear();
+            Input.mousePosition = Vector3.zero;
             PlayerPrefs.Clear();
         }
 
@@ -63,15 +68,22 @@ namespace UnityEngine
             }
         }
 
-        public static void PressKey(KeyCode key)
+        // Holds a key down for that long, one frame at least; it goes down on the first.
+        public static void PressKey(KeyCode key, float seconds)
         {
-            Input.key = key;
-            Frame();
+            Input.down = key;
+            for (int i = Math.Max(1, (int)Math.Round(seconds / frameTime)); i > 0; i--)
+            {
+                Input.key = key;
+                Frame();
+            }
         }
 
         public static void Touch(Vector2 position)
         {
             Input.touch = new Touch { phase = TouchPhase.Began, position = position };
+            // As on a touch screen, the mouse position follows the touch and stays there.
+            Input.mousePosition = position;
             Frame();
         }
 
@@ -96,9 +108,12 @@ namespace UnityEngine
                 script.started = true;
                 Send(script, "Start", null);
             }
-            if (Time.timeScale != 0)
+            // As many physics steps as the frame's game time holds: none while timeScale is 0.
+            for (fixedClock += Time.deltaTime; fixedClock >= Time.fixedDeltaTime; fixedClock -= Time.fixedDeltaTime)
             {
+                Time.inFixedStep = true;
                 SendAll("FixedUpdate");
+                Time.inFixedStep = false;
             }
             SendAll("Update");
             foreach (Coroutine c in coroutines.ToList())
@@ -258,7 +273,10 @@ namespace UnityEngine
     public static class Time
     {
         public static float timeScale { get; set; } = 1;
-        public static float deltaTime { get { return Host.frameTime * timeScale; } }
+        public static float fixedDeltaTime { get; set; } = Host.frameTime;
+        internal static bool inFixedStep;
+        // In FixedUpdate, the physics step.
+        public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : Host.frameTime * timeScale; } }
         public static float time { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
     }
@@ -303,6 +321,7 @@ namespace UnityEngine
     public static class Input
     {
         internal static KeyCode key;
+        internal static KeyCode down;
         internal static Touch? touch;
 
         public static bool multiTouchEnabled { get; set; } = true;
@@ -311,11 +330,13 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode code) { return code != KeyCode.None && key == code; }
 
+        public static bool GetKeyDown(KeyCode code) { return code != KeyCode.None && down == code; }
+
         public static Touch GetTouch(int index) { return touch.Value; }
 
         internal static void Clear()
         {
-            key = KeyCode.None;
+            key = down = KeyCode.None;
             touch = null;
         }
     }
