@@ -336,7 +336,6 @@ public class AssetLoader : MonoBehaviour {
 		{
 			if (x >= 0.0f && x <= 99.99f && !StaticVariables.isDisposed && !StaticVariables.isError) {
 				print ("kbs per Sec/ " + AssetBundleManager.www.progress * assetSize);
-				float forprogress = AssetBundleManager.www.progress * assetSize;
 				percent.text = ((int)x).ToString () + " %";
 				progressSlider.value = x;
 				x = AssetBundleManager.www.progress * 100;

@@ -224,7 +224,6 @@ public class AssetLoaderEnglish : MonoBehaviour {
 		if (AssetBundleManagerEnglish.www != null && HtmlText.Contains("")) {
 			if (x >= 0.0f && x <= 99.99f && !StaticVariables.isDisposed && !StaticVariables.isError) {
 				print("kbs per Sec/ "+ AssetBundleManagerEnglish.www.progress*assetSize);
-				float intAssetSize = AssetBundleManagerEnglish.www.progress*assetSize;
 				percent.text = ((int)x).ToString()+" %";
 				progressSlider.value = x;
 				x = AssetBundleManagerEnglish.www.progress * 100;	

@@ -202,8 +202,7 @@ public class BabaControllr : MonoBehaviour
 
     public void OnNextButton()
     {
-        int currentScene = Application.loadedLevel;
-        Application.LoadLevel(currentScene + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()

@@ -163,8 +163,7 @@ public class ItsyBtsyController : MonoBehaviour {
 
     public void OnNextButton()
     {
-        int t = Application.loadedLevel;
-        Application.LoadLevel(t + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()

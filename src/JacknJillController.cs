@@ -420,8 +420,7 @@ public class JacknJillController : MonoBehaviour {
 
     public void OnNextButton()
     {
-        int t = Application.loadedLevel;
-        Application.LoadLevel(t + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()

@@ -302,8 +302,7 @@ public class McdonaldsController : MonoBehaviour
 
     public void OnNextButton()
     {
-        int level = Application.loadedLevel;
-        Application.LoadLevel(level + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
 

@@ -413,9 +413,7 @@ public class OneTwoController : MonoBehaviour {
 
     public void OnNextButton()
     {
-        int i = Application.loadedLevel;
-
-        Application.LoadLevel(i + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()

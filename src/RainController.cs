@@ -112,9 +112,7 @@ public class RainController : MonoBehaviour {
 
     public void OnNextButton()
     {
-        int i = Application.loadedLevel;
-
-        Application.LoadLevel(i + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()

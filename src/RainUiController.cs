@@ -21,8 +21,6 @@ public class RainUiController : MonoBehaviour {
 
 	public void OnNext()
 	{
-		int i = Application.loadedLevel;
-
-		Application.LoadLevel(i+1);
+		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 }

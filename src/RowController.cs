@@ -164,8 +164,7 @@ public class RowController : MonoBehaviour
 
     public void OnNextButton()
     {
-        int Level = Application.loadedLevel;
-        Application.LoadLevel(Level + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()

@@ -17,7 +17,6 @@ public class TeaUiManager : MonoBehaviour {
     }
     public void OnNext()
     {
-        int Level = Application.loadedLevel;
-        Application.LoadLevel(Level + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 }

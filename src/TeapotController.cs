@@ -214,8 +214,7 @@ public class TeapotController : MonoBehaviour {
     }
     public void OnNextButton()
     {
-        int Level = Application.loadedLevel;
-        Application.LoadLevel(Level + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
     public void OnPauseClicked()
     {
@@ -241,7 +240,6 @@ public class TeapotController : MonoBehaviour {
     }
     public void OnHomeClicked()
     {
-        GameObject FindTeapotAsset = GameObject.Find("bundleTeapot(Clone)");
         StaticVariables.isBackPressed = true;
     	Time.timeScale = 1;
     	admob_To_call.instance.showInterstitial();

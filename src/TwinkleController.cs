@@ -75,8 +75,7 @@ public class TwinkleController : MonoBehaviour {
     }
     public void OnNextButton()
     {
-        int Level = Application.loadedLevel;
-        Application.LoadLevel(Level + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
     public void OnPauseClicked()
     {
