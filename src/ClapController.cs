@@ -10,7 +10,7 @@ public class ClapController : MonoBehaviour {
     public GameObject PlayPanel, PausePanel, GameOvrPanel;
     public GameObject Children,Boy,Girl,Jhony,Bee,Alien,Bug,Bear;
     public AudioSource PoemAudio;
-    bool walking = true, flag;
+    bool walking = true, movingRight;
     int speed = 1;
 	// Use this for initialization
 	void Start () 
@@ -69,17 +69,17 @@ public class ClapController : MonoBehaviour {
 
         if (Children.transform.position.x >= 2.5f)
         {
-            flag = false;
+            movingRight = false;
         }
         else if (Children.transform.position.x <= 0)
         {
-            flag = true;
+            movingRight = true;
         }
-        if (flag)
+        if (movingRight)
         {
             Children.gameObject.transform.Translate(Vector2.right * speed * Time.deltaTime);
         }
-        if (!flag)
+        if (!movingRight)
         {
             Children.gameObject.transform.Translate(Vector2.left * speed * Time.deltaTime);
         }

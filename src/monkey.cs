@@ -4,8 +4,8 @@ public class monkey : MonoBehaviour {
 
     Animator animator;
     float time;
-    bool flag;
-    bool flying;
+    bool tapped;
+    bool jumping;
     public GameObject PointingHands;
     // Use this for initialization
     void Start()
@@ -27,7 +27,7 @@ public class monkey : MonoBehaviour {
                 {
                     PointingHands.SetActive(false);
                     Debug.Log("game object");
-                    flag = true;
+                    tapped = true;
                 }
             }
         }
@@ -41,7 +41,7 @@ public class monkey : MonoBehaviour {
         RaycastHit2D hit2D = Physics2D.Raycast(point, Vector2.zero);
         if (hit2D.collider != null)
         {
-            if (!flying&&hit2D.collider.tag.Equals("monkey"))
+            if (!jumping&&hit2D.collider.tag.Equals("monkey"))
             {
                 
 
@@ -50,14 +50,14 @@ public class monkey : MonoBehaviour {
            
         }
         {
-            if (flag)
+            if (tapped)
             {
                 time = time + Time.deltaTime;
                 
-                flying = true;
+                jumping = true;
                 if (time < 5)
                 {
-                    flag = true;
+                    tapped = true;
                     animator.SetBool("jump", true);
 
                 }
@@ -68,9 +68,9 @@ public class monkey : MonoBehaviour {
                 }
                 if (time > 5.5)
                 {
-                    flag = false;
+                    tapped = false;
                     time = 0;
-                    flying = false;
+                    jumping = false;
 
                 }
                 GetComponent<Rigidbody2D>().velocity = oldvelocity;

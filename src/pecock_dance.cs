@@ -5,8 +5,8 @@ using UnityEngine;
 public class pecock_dance : MonoBehaviour {
     Animator animator;
     float time;
-    bool flag;
-    bool flying;
+    bool tapped;
+    bool dancing;
     public AudioClip sound1;
     AudioSource source;
     public GameObject SnowManParticles;
@@ -36,7 +36,7 @@ public class pecock_dance : MonoBehaviour {
                 {
                     PointingHands.SetActive(false);
                     Debug.Log("game object");
-                    flag = true;
+                    tapped = true;
                 }
 
                 if (hit.collider != null && hit.collider.tag.Equals("SnowMan"))
@@ -59,7 +59,7 @@ public class pecock_dance : MonoBehaviour {
 
 
             RaycastHit2D hit2D = Physics2D.Raycast(point, Vector2.zero);
-            if (hit2D.collider != null && !flying)
+            if (hit2D.collider != null && !dancing)
             {
                
             }
@@ -87,15 +87,15 @@ public class pecock_dance : MonoBehaviour {
 
         else
         {
-            if (flag)
+            if (tapped)
             {
                 time = time + Time.deltaTime;
-                if (!flying)
+                if (!dancing)
                     source.PlayOneShot(sound1, 1f);
-                flying = true;
+                dancing = true;
                 if (time < 6)
                 {
-                    flag = true;
+                    tapped = true;
                     animator.SetBool("pecock_dance", true);
                     
                 }
@@ -106,9 +106,9 @@ public class pecock_dance : MonoBehaviour {
                 }
                 if (time > 6.5)
                 {
-                    flag = false;
+                    tapped = false;
                     time = 0;
-                    flying = false;
+                    dancing = false;
 
                 }
                 GetComponent<Rigidbody2D>().velocity = oldvelocity;
